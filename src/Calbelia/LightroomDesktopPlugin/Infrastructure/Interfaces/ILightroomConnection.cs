@@ -1,0 +1,30 @@
+using WebSocketSharp;
+
+namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Interfaces;
+
+/// <summary>
+/// Represents a connection to the Lightroom API
+/// </summary>
+public interface ILightroomConnection
+{
+    /// <summary>
+    /// Connected and Disconnected carry the websocket-sharp close details. MessageReceived carries
+    /// the raw text of each frame, not yet parsed.
+    /// </summary>
+    event EventHandler Connected;
+    event EventHandler<CloseEventArgs> Disconnected;
+    event EventHandler<ErrorEventArgs> ErrorOccurred;
+    event EventHandler<string> MessageReceived;
+
+    void Connect();
+    /// <summary>
+    /// The member is spelled "Disonnect", and implementations and callers must use that same
+    /// spelling.
+    /// </summary>
+    void Disonnect();
+    /// <summary>
+    /// Takes a request that is already serialized. Replies arrive separately through
+    /// MessageReceived.
+    /// </summary>
+    void Send(string request);
+}
