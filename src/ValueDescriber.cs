@@ -1,7 +1,7 @@
 #nullable enable
 using System;
 using System.Collections.Generic;
-using Calbelia.LightroomDesktopPlugin.Constants;
+using static Calbelia.LightroomDesktopPlugin.Constants;
 
 /// <summary>
 /// Turns numbers into type labels and two-item [name, value] lists.

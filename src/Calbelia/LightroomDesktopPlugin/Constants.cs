@@ -331,6 +331,16 @@ public static class Constants
     public const string ResetAdjustmentMethodName = "resetToDefault";
     public const string ResetAllAdjustmentsMethodName = "resetAllDevelopAdjustments";
     public const string AddHapticsObserverMethodName = "addHapticsObserver";
+
+    /// <summary>
+    /// Method names sent for a relative adjustment: TYPE_INT for a positive delta and TYPE_DOUBLE
+    /// for any other (see ValueDescriber).
+    /// </summary>
+    public static class AppLiteralConstants
+    {
+        public const string TYPE_INT = "increment";
+        public const string TYPE_DOUBLE = "decrement";
+    }
     #endregion
  
     #region IPC Events
@@ -486,7 +496,10 @@ public enum HapticEventCategory
     Unknown,
     Slider,
     Crop,
-    Dialog
+    Dialog,
+    AdjustSlider,
+    AdjustButton,
+    Other
 }
 
 /// <summary>
@@ -519,5 +532,9 @@ public enum HapticEventType
     Hit,
     Repeat,
     Opened,
-    Closed
+    Closed,
+    None,
+    Triggered,
+    RotateAspectRatioToLandscape,
+    RotateAspectRatioToPortrait
 }

@@ -1,6 +1,5 @@
 using System;
 using Calbelia.LightroomDesktopPlugin.DynamicActions.AbstractClasses;
-using Calbelia.LightroomDesktopPlugin.Extensions;
 using Calbelia.LightroomDesktopPlugin.Helpers;
 
 namespace Calbelia.LightroomDesktopPlugin.DynamicActions.Adjustments

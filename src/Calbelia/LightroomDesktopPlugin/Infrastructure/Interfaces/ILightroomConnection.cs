@@ -1,4 +1,5 @@
 using WebSocketSharp;
+using ErrorEventArgs = WebSocketSharp.ErrorEventArgs;
 
 namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Interfaces;
 

@@ -19,7 +19,10 @@ public interface ILightroomController
         Unflagged,
         Unrejected,
         Nonneutral,
-        Nonflagged
+        Nonflagged,
+        ShowUnflagged,
+        ShowRejected,
+        ShowPicked
     }
 
     /// <summary>
@@ -36,7 +39,18 @@ public interface ILightroomController
         TwoStars = 2,
         ThreeStars = 3,
         FourStars = 4,
-        FiveStars = 5
+        FiveStars = 5,
+        DecrementRating,
+        IncrementRating,
+        ColourLabelAsRed,
+        ColourLabelAsGreen,
+        ColourLabelAsBlue,
+        ColourLabelAsYellow,
+        GreaterThanEqualTo0 = 0,
+        GreaterThanEqualTo1 = 1,
+        GreaterThanEqualTo2 = 2,
+        GreaterThanEqualTo3 = 3,
+        GreaterThanEqualTo4 = 4
     }
 
     /// <summary>
@@ -51,7 +65,11 @@ public interface ILightroomController
         Loupe,
         SquareGrid,
         Compare,
-        DynamicGrid
+        DynamicGrid,
+        SecondaryDisplay,
+        ToggleLights,
+        ToggleLightsTurnOffChrome,
+        ShowShieldingAndHideChrome
     }
 
     /// <summary>
