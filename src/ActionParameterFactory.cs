@@ -7,7 +7,8 @@ internal static class ActionParameterFactory
     #region Public Static PluginActionParameter Method - CreateActionParameter()
     /// <summary>
     /// Builds a PluginActionParameter with the given labels and the reset group and display names
-    /// it needs.
+    /// it needs. Its callers pass as the fifth argument the key that their ApplyAdjustment and
+    /// RunCommand switch on, so the parameter is named by that argument.
     /// </summary>
     public static PluginActionParameter CreateActionParameter(
         string name,
@@ -20,7 +21,7 @@ internal static class ActionParameterFactory
     {
         var actionParameter = new PluginActionParameter(
            false,
-           name,
+           resetDisplayName,
            displayName,
            groupName,
            description

@@ -162,5 +162,9 @@ public static class MessageCommands
         public const string SquareGrid = Constants.SquareGridParameterName;
         public const string Compare = Constants.CompareGridParameterName;
         public const string DynamicGrid = Constants.DynamicGridParameterName;
+        public const string SecondaryDisplay = "secondary_display";
+        public const string ToggleLights = "toggle_lights";
+        public const string ToggleLightsTurnOffChrome = "toggle_lights_turn_off_chrome";
+        public const string ShowShieldingAndHideChrome = "show_shielding_and_hide_chrome";
     }
 }

@@ -255,6 +255,10 @@ public class LightroomDesktopController : ILightroomController
             ILightroomController.ViewOptions.SquareGrid => MessageCommands.Subject.SquareGrid, 
             ILightroomController.ViewOptions.Compare => MessageCommands.Subject.Compare, 
             ILightroomController.ViewOptions.DynamicGrid => MessageCommands.Subject.DynamicGrid, 
+            ILightroomController.ViewOptions.SecondaryDisplay => MessageCommands.Subject.SecondaryDisplay,
+            ILightroomController.ViewOptions.ToggleLights => MessageCommands.Subject.ToggleLights,
+            ILightroomController.ViewOptions.ToggleLightsTurnOffChrome => MessageCommands.Subject.ToggleLightsTurnOffChrome,
+            ILightroomController.ViewOptions.ShowShieldingAndHideChrome => MessageCommands.Subject.ShowShieldingAndHideChrome,
             _ => string.Empty 
         }]);
     public void ToggleZoom() => _ = _SendRequestAsync(MessageCommands.Develop.ToggleZoom);
@@ -282,9 +286,11 @@ public class LightroomDesktopController : ILightroomController
 
     private void _OnPluginEventReceived(object? sender, ILightroomResponse response)
     {
-        // An empty or null list, or a list whose first entry is null, ends with a warning; only
-        // the first event of a batch is ever acted on and any later entries are dropped.
-        var events = JsonSerializer.Deserialize<List<LightroomEvent>>(response.Response);
+        // The batch is the list under the response's "event" property, the one the message
+        // manager checks for. An empty or null list, or a list whose first entry is null, ends
+        // with a warning; only the first event of a batch is ever acted on and any later entries
+        // are dropped.
+        var events = JsonSerializer.Deserialize<List<LightroomEvent>>(response.Response.GetProperty("event"));
         var firstEvent = events?.FirstOrDefault();
 
         if(null == firstEvent)

@@ -59,8 +59,8 @@ public interface ILightroomController
     public enum ViewOptions
     {
         /// <summary>
-        /// Each option maps in order to the constants "loupe", "square_grid", "compare" and
-        /// "dynamic_grid".
+        /// The first four map in order to the constants "loupe", "square_grid", "compare" and
+        /// "dynamic_grid"; each of the others has its own MessageCommands.Subject value.
         /// </summary>
         Loupe,
         SquareGrid,
