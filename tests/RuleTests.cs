@@ -1,0 +1,75 @@
+using System.Text.Json;
+using Calbelia.LightroomDesktopPlugin;
+using Calbelia.LightroomDesktopPlugin.Helpers;
+using Calbelia.LightroomDesktopPlugin.Models.Implementations;
+using static Calbelia.LightroomDesktopPlugin.Constants;
+
+/// <summary>
+/// The rules that the adjustments, the pairing and the editor's events rest on.
+/// </summary>
+public class RuleTests
+{
+    [Fact]
+    public void Editor_event_strings_parse_ignoring_hyphens_and_case()
+    {
+        var editorEvent = new LightroomEvent { Category = "adjust-slider", EventType = "TRIGGERED", Side = "top-left" };
+
+        Assert.Equal(HapticEventCategory.AdjustSlider, PluginEventHelper.GetHapticEventCategory(editorEvent));
+        Assert.Equal(HapticEventType.Triggered, PluginEventHelper.GetHapticEventType(editorEvent));
+        Assert.Equal(HapticEventSide.TopLeft, PluginEventHelper.GetHapticEventSide(editorEvent));
+    }
+
+    [Fact]
+    public void Unknown_or_missing_event_strings_give_the_enums_zero()
+    {
+        var editorEvent = new LightroomEvent { Category = "no-such-category", EventType = null, Side = "" };
+
+        Assert.Equal(HapticEventCategory.Unknown, PluginEventHelper.GetHapticEventCategory(editorEvent));
+        Assert.Equal(HapticEventType.Unknown, PluginEventHelper.GetHapticEventType(editorEvent));
+        Assert.Equal(HapticEventSide.Unknown, PluginEventHelper.GetHapticEventSide(editorEvent));
+    }
+
+    [Fact]
+    public async Task The_throttler_drops_calls_while_its_delay_runs_and_shortens_the_delay_by_ticks()
+    {
+        using var slow = new AdjustmentThrottler(5000);
+        using var fast = new AdjustmentThrottler(5000);
+
+        Assert.False(slow.ExecutionIsThrottled(1));
+        Assert.False(fast.ExecutionIsThrottled(50));
+        Assert.True(slow.ExecutionIsThrottled(1));
+        Assert.True(fast.ExecutionIsThrottled(1));
+
+        await Task.Delay(1000);
+
+        Assert.True(slow.ExecutionIsThrottled(1));
+        Assert.False(fast.ExecutionIsThrottled(1));
+    }
+
+    [Fact]
+    public void Only_a_positive_delta_gives_TYPE_INT()
+    {
+        Assert.NotEqual(AppLiteralConstants.TYPE_INT, AppLiteralConstants.TYPE_DOUBLE);
+        Assert.Equal(AppLiteralConstants.TYPE_INT, ValueDescriber.DescribeIntState(3));
+        Assert.Equal(AppLiteralConstants.TYPE_DOUBLE, ValueDescriber.DescribeIntState(0));
+        Assert.Equal(AppLiteralConstants.TYPE_DOUBLE, ValueDescriber.DescribeIntState(-2));
+        Assert.Equal(AppLiteralConstants.TYPE_INT, ValueDescriber.DescribeDoubleState(0.5));
+        Assert.Equal(AppLiteralConstants.TYPE_DOUBLE, ValueDescriber.DescribeDoubleState(-1.0));
+        Assert.Equal(AppLiteralConstants.TYPE_DOUBLE, ValueDescriber.DescribeDoubleState(double.NaN));
+    }
+
+    [Fact]
+    public void TryDeserializeElement_reads_an_array_item_and_refuses_anything_else()
+    {
+        var array = JsonDocument.Parse("""["abc", 5]""").RootElement;
+        var notArray = JsonDocument.Parse("""{"0": "abc"}""").RootElement;
+
+        Assert.True(array.TryDeserializeElement<string>(0, out var text));
+        Assert.Equal("abc", text);
+        Assert.False(array.TryDeserializeElement<string>(2, out text));
+        Assert.Null(text);
+        Assert.False(array.TryDeserializeElement<string>(-1, out _));
+        Assert.False(array.TryDeserializeElement<string>(1, out _));
+        Assert.False(notArray.TryDeserializeElement<string>(0, out _));
+    }
+}
