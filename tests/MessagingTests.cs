@@ -42,6 +42,9 @@ public class MessagingTests : IDisposable
         _connection.Connected += (_, _) => connected.TrySetResult();
         _connection.Connect();
         connected.Task.Wait(Timeout);
+        // websocket-sharp on .NET Core loses a socket's incoming messages for good when a frame
+        // arrives before that socket has finished opening, so both ends are let finish first.
+        Thread.Sleep(500);
     }
 
     public void Dispose()
@@ -59,6 +62,13 @@ public class MessagingTests : IDisposable
 
     private void EditorSends(string json) => _editor.WebSocketServices["/"].Sessions.Broadcast(json);
 
+    // MessageReceived is raised just after the reply completes its request, on the socket's thread.
+    private string[] ReceivedMessageIds()
+    {
+        SpinWait.SpinUntil(() => !_messages.IsEmpty, Timeout);
+        return _messages.Select(message => message.RequestId).ToArray();
+    }
+
     [Fact]
     public async Task A_request_goes_out_and_only_the_reply_with_its_id_completes_it()
     {
@@ -75,7 +85,7 @@ public class MessagingTests : IDisposable
 
         Assert.True(response.Success);
         Assert.Equal("abc", response.Response[0].GetString());
-        Assert.Equal(["1"], _messages.Select(message => message.RequestId));
+        Assert.Equal(["1"], ReceivedMessageIds());
     }
 
     [Fact]
@@ -91,7 +101,7 @@ public class MessagingTests : IDisposable
         Assert.True(response.Success);
         var received = Assert.Single(_events);
         Assert.Equal("adjust-slider", received.Response.GetProperty("event")[0].GetProperty("category").GetString());
-        Assert.Single(_messages);
+        Assert.Single(ReceivedMessageIds());
     }
 
     [Fact]

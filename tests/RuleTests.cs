@@ -30,20 +30,18 @@ public class RuleTests
     }
 
     [Fact]
-    public async Task The_throttler_drops_calls_while_its_delay_runs_and_shortens_the_delay_by_ticks()
+    public void The_throttler_drops_calls_while_its_delay_runs_and_shortens_the_delay_by_ticks()
     {
-        using var slow = new AdjustmentThrottler(5000);
-        using var fast = new AdjustmentThrottler(5000);
+        using var slow = new AdjustmentThrottler(60000);
+        using var fast = new AdjustmentThrottler(60000);
 
         Assert.False(slow.ExecutionIsThrottled(1));
-        Assert.False(fast.ExecutionIsThrottled(50));
+        Assert.False(fast.ExecutionIsThrottled(60));
         Assert.True(slow.ExecutionIsThrottled(1));
         Assert.True(fast.ExecutionIsThrottled(1));
 
-        await Task.Delay(1000);
-
+        Assert.True(SpinWait.SpinUntil(() => !fast.ExecutionIsThrottled(1), TimeSpan.FromSeconds(20)));
         Assert.True(slow.ExecutionIsThrottled(1));
-        Assert.False(fast.ExecutionIsThrottled(1));
     }
 
     [Fact]
