@@ -42,6 +42,10 @@ public class RuleTests
 
         Assert.True(SpinWait.SpinUntil(() => !fast.ExecutionIsThrottled(1), TimeSpan.FromSeconds(20)));
         Assert.True(slow.ExecutionIsThrottled(1));
+
+        // More ticks than the maximum delay in milliseconds, as a fast spin of the navigate dial.
+        using var spun = new AdjustmentThrottler(400);
+        Assert.False(spun.ExecutionIsThrottled(500));
     }
 
     [Fact]

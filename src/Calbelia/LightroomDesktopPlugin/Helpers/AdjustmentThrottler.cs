@@ -35,9 +35,10 @@ namespace Calbelia.LightroomDesktopPlugin.Helpers
             // zero can't occur.
             adjustmentTicks = Math.Max(Math.Abs(adjustmentTicks), 1);
             // Integer division happens before the double conversion, so the fraction is lost: max
-            // 100 with 3 ticks gives 33.
+            // 100 with 3 ticks gives 33. More ticks than the maximum would give 0, which the timer
+            // refuses as an interval, so the delay is at least 1 ms.
             double delay = _maxDelay / adjustmentTicks;
-            return (int)Math.Min(delay, _maxDelay);
+            return (int)Math.Max(Math.Min(delay, _maxDelay), 1);
         }
 
         private void UpdateTimerInterval(int delay)
