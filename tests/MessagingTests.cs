@@ -105,6 +105,20 @@ public class MessagingTests : IDisposable
     }
 
     [Fact]
+    public async Task Connecting_again_still_raises_each_message_once()
+    {
+        _connection.Connect();
+        var reply = _manager.SendRequestAsync("undo", null);
+        NextSent();
+
+        EditorSends("""{"requestId":"1","response":{"event":[]}}""");
+        EditorSends("""{"requestId":"1","success":true}""");
+        await reply.WaitAsync(Timeout);
+
+        Assert.Single(_events);
+    }
+
+    [Fact]
     public async Task Dispose_cancels_a_pending_request()
     {
         var reply = _manager.SendRequestAsync("undo", null);

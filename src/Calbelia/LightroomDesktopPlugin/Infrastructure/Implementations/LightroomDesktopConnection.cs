@@ -33,7 +33,9 @@ namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Implementations
             PluginLog.LogInfo($"Lightroom WebSocket URL: {webSocket.Url}");
 
             // Handlers must be attached before the first connect attempt, otherwise OnOpen could
-            // fire before IsConnected is set and the loop would keep calling Connect.
+            // fire before IsConnected is set and the loop would keep calling Connect. Those of an
+            // earlier Connect are removed first, so each handler is attached once.
+            UnsubscribeFromEvents();
             SubscribeToEvents();
 
             // Wait until connected to ws
