@@ -77,15 +77,11 @@ namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Implementations
                         PluginLog.LogError("unable to connect to the websocket.");
                     }
                 }
-                catch (InvalidOperationException ex)
+                catch (InvalidOperationException ex) when (ex.Message == "The number of the acceptable tokens is zero.;ConnectAsync")
                 {
-                    // Only this exact message is logged; any other InvalidOperationException ends
-                    // the task silently, and every exception stops the retry loop despite the log
-                    // wording.
-                    if (ex.Message == "The number of the acceptable tokens is zero.;ConnectAsync")
-                    {
-                        PluginLog.LogError(ex, "Waiting for websocket-token to arrive.");
-                    }
+                    // Only this exact message is logged here; any other exception is logged below,
+                    // and every exception stops the retry loop despite the log wording.
+                    PluginLog.LogError(ex, "Waiting for websocket-token to arrive.");
                 }
                 catch (Exception ex)
                 {
@@ -114,7 +110,7 @@ namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Implementations
         public void Send(string request)
         {
             PluginLog.LogInfo("Sending:    " + request);
-            if (webSocket != null)
+            if (webSocket != null && webSocket.ReadyState == WebSocketState.Open)
             {
                 webSocket.Send(request);
             }
