@@ -224,9 +224,10 @@ namespace Calbelia.LightroomDesktopPlugin
         private void StartAutoConnection()
         {
             // Each start builds a new WebSocket, manager and controller rather than reusing the
-            // previous ones.
+            // previous ones. A stop that has already released the connection leaves nothing to
+            // connect.
             this.CreateConnection();
-            this.Connection.Connect();
+            this.Connection?.Connect();
         }
     }
 }
