@@ -50,7 +50,7 @@ public class MessagingTests : IDisposable
     public void Dispose()
     {
         _manager.Dispose();
-        _connection.Disonnect();
+        _connection.Disconnect();
         _editor.Stop();
     }
 

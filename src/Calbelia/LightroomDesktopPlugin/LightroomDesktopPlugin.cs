@@ -142,7 +142,7 @@ namespace Calbelia.LightroomDesktopPlugin
             ILightroomConnection connection = this.Connection;
             if (connection != null)
             {
-                connection.Disonnect();
+                connection.Disconnect();
             }
 
             // The connection is closed before the token is cancelled. Nulling the source makes a

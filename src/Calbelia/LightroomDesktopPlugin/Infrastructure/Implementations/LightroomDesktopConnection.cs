@@ -90,7 +90,7 @@ namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Implementations
             });
         }
 
-        public void Disonnect()
+        public void Disconnect()
         {
             PluginLog.LogInfo("LightroomDesktopConnection:Disconnect()");
 

@@ -18,11 +18,7 @@ public interface ILightroomConnection
     event EventHandler<string> MessageReceived;
 
     void Connect();
-    /// <summary>
-    /// The member is spelled "Disonnect", and implementations and callers must use that same
-    /// spelling.
-    /// </summary>
-    void Disonnect();
+    void Disconnect();
     /// <summary>
     /// Takes a request that is already serialized. Replies arrive separately through
     /// MessageReceived.
