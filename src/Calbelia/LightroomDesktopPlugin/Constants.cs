@@ -426,10 +426,7 @@ public static class Constants
     public const string AdjustCropAngleParameterName = "AdjustCropAngle";
 
     public const string CopyEditSettingsParameterName = "copyEditSettings";
-    /// <summary>
-    /// The value is "pasteEditSettings" even though the constant name repeats "paste".
-    /// </summary>
-    public const string PastepasteEditSettingsParameterName = "pasteEditSettings";
+    public const string PasteEditSettingsParameterName = "pasteEditSettings";
 
     public const string FlagPickParameterName = "flagPick";
     public const string FlagRejectParameterName = "flagReject";
@@ -469,7 +466,7 @@ public static class Constants
     /// Values for the view commands. The view labels and these values do not line up one to one:
     /// "Detail Grid" sits beside a "compare" value, and "Photo Grid" beside "loupe".
     /// </summary>
-    public const string LoupeGrid1ParameterName = "loupe";
+    public const string LoupeParameterName = "loupe";
     public const string SquareGridParameterName = "square_grid";
     public const string CompareGridParameterName = "compare";
     public const string DynamicGridParameterName = "dynamic_grid";

@@ -58,7 +58,7 @@ public static class MessageCommands
         public const string CropAngle = Constants.AdjustCropAngleParameterName;
 
         public const string CopySettings = Constants.CopyEditSettingsParameterName;
-        public const string PasteSettings = Constants.PastepasteEditSettingsParameterName;
+        public const string PasteSettings = Constants.PasteEditSettingsParameterName;
         public const string FlagAsPicked = Constants.FlagPickParameterName;
         public const string FlagAsRejected = Constants.FlagRejectParameterName;
         public const string ClearFlags = Constants.FlagUnflagParameterName;
@@ -158,7 +158,7 @@ public static class MessageCommands
     public static class Subject
     {
         public const string StartPlugin = "startPlugin";
-        public const string Loupe = Constants.LoupeGrid1ParameterName;
+        public const string Loupe = Constants.LoupeParameterName;
         public const string SquareGrid = Constants.SquareGridParameterName;
         public const string Compare = Constants.CompareGridParameterName;
         public const string DynamicGrid = Constants.DynamicGridParameterName;
