@@ -4,40 +4,41 @@ using System.Collections.Generic;
 using static Calbelia.LightroomDesktopPlugin.Constants;
 
 /// <summary>
-/// Turns numbers into type labels and two-item [name, value] lists.
+/// Turns a delta into the increment or decrement method name, and builds two-item [name, value]
+/// lists.
 /// </summary>
 internal static class ValueDescriber
 {
     #region Public Static Methods
-    #region Public Static String Method - DescribeIntState()
+    #region Public Static String Method - GetIntAdjustmentMethodName()
     /// <summary>
-    /// Only values greater than zero give TYPE_INT. Zero and negatives give TYPE_DOUBLE, for
-    /// example 3 gives TYPE_INT and 0 gives TYPE_DOUBLE.
+    /// Only values greater than zero give increment. Zero and negatives give decrement, for
+    /// example 3 gives increment and 0 gives decrement.
     /// </summary>
-    internal static string DescribeIntState(int value)
+    internal static string GetIntAdjustmentMethodName(int value)
     {
         if (IsPositiveInt(value))
         {
-            return AppLiteralConstants.TYPE_INT;
+            return IncrementAdjustmentMethodName;
         }
 
-        return AppLiteralConstants.TYPE_DOUBLE;
+        return DecrementAdjustmentMethodName;
     }
     #endregion
 
-    #region Public Static String Method - DescribeDoubleState()
+    #region Public Static String Method - GetDoubleAdjustmentMethodName()
     /// <summary>
-    /// The same rule applies to doubles: 0.5 gives TYPE_INT and -1.0 gives TYPE_DOUBLE. NaN fails
-    /// the &gt; 0.0 test, so it gives TYPE_DOUBLE.
+    /// The same rule applies to doubles: 0.5 gives increment and -1.0 gives decrement. NaN fails
+    /// the &gt; 0.0 test, so it gives decrement.
     /// </summary>
-    internal static string DescribeDoubleState(double value)
+    internal static string GetDoubleAdjustmentMethodName(double value)
     {
         if (IsPositiveDouble(value))
         {
-            return AppLiteralConstants.TYPE_INT;
+            return IncrementAdjustmentMethodName;
         }
 
-        return AppLiteralConstants.TYPE_DOUBLE;
+        return DecrementAdjustmentMethodName;
     }
     #endregion
 

@@ -49,15 +49,15 @@ public class RuleTests
     }
 
     [Fact]
-    public void Only_a_positive_delta_gives_TYPE_INT()
+    public void Only_a_positive_delta_gives_increment()
     {
-        Assert.NotEqual(AppLiteralConstants.TYPE_INT, AppLiteralConstants.TYPE_DOUBLE);
-        Assert.Equal(AppLiteralConstants.TYPE_INT, ValueDescriber.DescribeIntState(3));
-        Assert.Equal(AppLiteralConstants.TYPE_DOUBLE, ValueDescriber.DescribeIntState(0));
-        Assert.Equal(AppLiteralConstants.TYPE_DOUBLE, ValueDescriber.DescribeIntState(-2));
-        Assert.Equal(AppLiteralConstants.TYPE_INT, ValueDescriber.DescribeDoubleState(0.5));
-        Assert.Equal(AppLiteralConstants.TYPE_DOUBLE, ValueDescriber.DescribeDoubleState(-1.0));
-        Assert.Equal(AppLiteralConstants.TYPE_DOUBLE, ValueDescriber.DescribeDoubleState(double.NaN));
+        Assert.NotEqual(IncrementAdjustmentMethodName, DecrementAdjustmentMethodName);
+        Assert.Equal(IncrementAdjustmentMethodName, ValueDescriber.GetIntAdjustmentMethodName(3));
+        Assert.Equal(DecrementAdjustmentMethodName, ValueDescriber.GetIntAdjustmentMethodName(0));
+        Assert.Equal(DecrementAdjustmentMethodName, ValueDescriber.GetIntAdjustmentMethodName(-2));
+        Assert.Equal(IncrementAdjustmentMethodName, ValueDescriber.GetDoubleAdjustmentMethodName(0.5));
+        Assert.Equal(DecrementAdjustmentMethodName, ValueDescriber.GetDoubleAdjustmentMethodName(-1.0));
+        Assert.Equal(DecrementAdjustmentMethodName, ValueDescriber.GetDoubleAdjustmentMethodName(double.NaN));
     }
 
     [Fact]

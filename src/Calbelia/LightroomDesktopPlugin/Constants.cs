@@ -333,14 +333,11 @@ public static class Constants
     public const string AddHapticsObserverMethodName = "addHapticsObserver";
 
     /// <summary>
-    /// Method names sent for a relative adjustment: TYPE_INT for a positive delta and TYPE_DOUBLE
+    /// Method names sent for a relative adjustment: increment for a positive delta and decrement
     /// for any other (see ValueDescriber).
     /// </summary>
-    public static class AppLiteralConstants
-    {
-        public const string TYPE_INT = "increment";
-        public const string TYPE_DOUBLE = "decrement";
-    }
+    public const string IncrementAdjustmentMethodName = "increment";
+    public const string DecrementAdjustmentMethodName = "decrement";
     #endregion
  
     #region IPC Events

@@ -397,8 +397,8 @@ public class LightroomDesktopController : ILightroomController
     /// </summary>
     private Task<ILightroomResponse> _SendDeveloperNumericAdjustment(string command, double delta) => _messageManager.SendRequestAsync(_CreateDeveloperNumericMessage(command, delta * _numericDeltaFactor));
     private Task<ILightroomResponse> _SendDeveloperDoubleAdjustment(string command, double delta) => _messageManager.SendRequestAsync(_CreateDeveloperNumericMessage(command, delta));
-    private ILightroomRequest _CreateDeveloperIntMessage(string command, int value) => _messageManager.CreateMessage(ValueDescriber.DescribeIntState(value), ValueDescriber.CreateIntList(command, value));
-    private ILightroomRequest _CreateDeveloperNumericMessage(string command, double delta) => _messageManager.CreateMessage(ValueDescriber.DescribeDoubleState(delta), ValueDescriber.CreateDoubleList(command, delta));
+    private ILightroomRequest _CreateDeveloperIntMessage(string command, int value) => _messageManager.CreateMessage(ValueDescriber.GetIntAdjustmentMethodName(value), ValueDescriber.CreateIntList(command, value));
+    private ILightroomRequest _CreateDeveloperNumericMessage(string command, double delta) => _messageManager.CreateMessage(ValueDescriber.GetDoubleAdjustmentMethodName(delta), ValueDescriber.CreateDoubleList(command, delta));
 
     private Task<ILightroomResponse> _SendDeveloperResetAdjustment(string command) => _messageManager.SendRequestAsync(_CreateDeveloperResetMessage(command));
     /// <summary>
