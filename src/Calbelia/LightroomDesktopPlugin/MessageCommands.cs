@@ -100,13 +100,13 @@ public static class MessageCommands
     }
 
     /// <summary>
-    /// Absolute values and resets: ValueCommand sets a slider to a value and IntCommand resets it.
+    /// Absolute values and resets: ValueCommand sets a slider to a value and ResetCommand resets it.
     /// Each slider entry is the same parameter name as its Develop entry.
     /// </summary>
     public static class Set
     {
         public const string ValueCommand = Constants.SetAdjustmentValueMethodName;
-        public const string IntCommand = Constants.ResetAdjustmentMethodName;
+        public const string ResetCommand = Constants.ResetAdjustmentMethodName;
 
         public const string Exposure = Develop.Exposure;
         public const string Contrast = Develop.Contrast;

@@ -404,7 +404,7 @@ public class LightroomDesktopController : ILightroomController
     /// <summary>
     /// The reset request carries only the slider name with no value.
     /// </summary>
-    private ILightroomRequest _CreateDeveloperResetMessage(string command) => _messageManager.CreateMessage(MessageCommands.Set.IntCommand, [command]);
+    private ILightroomRequest _CreateDeveloperResetMessage(string command) => _messageManager.CreateMessage(MessageCommands.Set.ResetCommand, [command]);
     private Task<ILightroomResponse> _SendDeveloperSetAdjustment(string command, int value) => _messageManager.SendRequestAsync(_CreateDeveloperSetMessage(command, value));
     private ILightroomRequest _CreateDeveloperSetMessage(string command, int value) => _messageManager.CreateMessage(MessageCommands.Set.ValueCommand, ValueDescriber.CreateIntList(command, value));
     #endregion
