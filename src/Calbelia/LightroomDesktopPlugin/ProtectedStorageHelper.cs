@@ -18,7 +18,7 @@ public static class ProtectedStorageHelper
     /// Fixed setting key under which the recognition ID is stored. Changing it would stop reads
     /// from finding IDs saved under the old key.
     /// </summary>
-    private const string NEW_PLUGIN_RECOGNITION_ID_CONST = "LIGHTROOM_PLUGIN_ID";
+    private const string PluginRecognitionIdSetting = "LIGHTROOM_PLUGIN_ID";
     #endregion
 
     public static void Init(Plugin plugin)
@@ -36,10 +36,7 @@ public static class ProtectedStorageHelper
     public static bool TryReadStoredSetting(string settingName, out string? setting)
     {
         global::PluginLog.LogInfo($"Loading {settingName}...");
-        // The bool result is mapped to 2 for success and -1 for failure, and only 2 counts as
-        // loaded.
-        Int32 getSettingResyltCode = _plugin.TryGetPluginSetting(settingName, out setting) ? 2 : -1;
-        if (getSettingResyltCode != 2)
+        if (!_plugin.TryGetPluginSetting(settingName, out setting))
         {
             // A missing setting is logged as a warning, not an error, because it happens normally
             // before anything has been saved.
@@ -80,17 +77,14 @@ public static class ProtectedStorageHelper
     /// </summary>
     public static bool TryReadPluginRecognitionId(out string? pluginRecognitionId)
     {
-        global::PluginLog.LogInfo($"Loading {NEW_PLUGIN_RECOGNITION_ID_CONST}...");
-        Int32 getSettingResyltCode = _plugin.TryGetPluginSetting(NEW_PLUGIN_RECOGNITION_ID_CONST, out pluginRecognitionId) ? 2 : -1;
-        if (getSettingResyltCode != 2)
+        global::PluginLog.LogInfo($"Loading {PluginRecognitionIdSetting}...");
+        if (!_plugin.TryGetPluginSetting(PluginRecognitionIdSetting, out pluginRecognitionId))
         {
-            #region Issue: Plugin does not have a valid recognition ID
-            global::PluginLog.LogWarning($"Failed to load {NEW_PLUGIN_RECOGNITION_ID_CONST}. Please note this is expected if the plugin does not exist in the host application.");
+            global::PluginLog.LogWarning($"Failed to load {PluginRecognitionIdSetting}. Please note this is expected if the plugin does not exist in the host application.");
             return false; // Failure: no valid recognition ID
-            #endregion
         }
 
-        global::PluginLog.LogInfo($"Loaded {NEW_PLUGIN_RECOGNITION_ID_CONST}.");
+        global::PluginLog.LogInfo($"Loaded {PluginRecognitionIdSetting}.");
         return true; // Success: plugin now has a valid recognition ID
     }
     #endregion
@@ -98,16 +92,16 @@ public static class ProtectedStorageHelper
     #region Public Static Void Method - SavePluginRecognitionId()
     public static void SavePluginRecognitionId(string pluginRecognitionId)
     {
-        global::PluginLog.LogInfo($"Saving {NEW_PLUGIN_RECOGNITION_ID_CONST}...");
-        _plugin.SetPluginSetting(NEW_PLUGIN_RECOGNITION_ID_CONST, pluginRecognitionId);
+        global::PluginLog.LogInfo($"Saving {PluginRecognitionIdSetting}...");
+        _plugin.SetPluginSetting(PluginRecognitionIdSetting, pluginRecognitionId);
     }
     #endregion
 
     #region Public Static Void Method - DeletePluginRecognitionId()
     public static void DeletePluginRecognitionId()
     {
-        global::PluginLog.LogInfo($"Deleting {NEW_PLUGIN_RECOGNITION_ID_CONST}...");
-        _plugin.DeletePluginSetting(NEW_PLUGIN_RECOGNITION_ID_CONST);
+        global::PluginLog.LogInfo($"Deleting {PluginRecognitionIdSetting}...");
+        _plugin.DeletePluginSetting(PluginRecognitionIdSetting);
     }
     #endregion
     #endregion
