@@ -54,15 +54,15 @@ namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Implementations
 
                         // only attempt to reconnect for a minute at most
 
-                        int ii = 0;
+                        int attempts = 0;
                         // The check runs before each attempt, so success is only seen on the next
                         // pass after a 1 s delay; the loop makes at most 61 connect calls over
                         // about a minute.
-                        while (ii <= 60)
+                        while (attempts <= 60)
                         {
                             if (this.IsConnected)
                             {
-                                PluginLog.LogInfo($"Task-end, connected after {ii} attempts.");
+                                PluginLog.LogInfo($"Task-end, connected after {attempts} attempts.");
                                 return;
                             }
 
@@ -71,7 +71,7 @@ namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Implementations
                             webSocket.Connect();
 
                             await Task.Delay(1000);
-                            ii = ii + 1;
+                            attempts = attempts + 1;
                         }
 
                         PluginLog.LogError("unable to connect to the websocket.");
@@ -122,14 +122,9 @@ namespace Calbelia.LightroomDesktopPlugin.Infrastructure.Implementations
 
         private void LogWebSocketCloseReason(ushort code)
         {
-            ushort previousCode = 0;
-            ushort currentCode = code;
-
-            previousCode = currentCode;
-
             // Code 1006 means the connection dropped without a close frame, so it is the only code
             // given an extra log line.
-            if (previousCode == 1006)
+            if (code == 1006)
             {
                 PluginLog.LogInfo("The connection was closed abnormally.");
             }
