@@ -10,7 +10,7 @@ public partial class LightroomDesktopMessageManager : ILightroomMessageManager, 
 {
     private readonly ILightroomRequestFactory _requestFactory;
     private readonly ILightroomConnection _connection;
-    private readonly ResponseWaiters _requestHandler = new();
+    private readonly ResponseWaiters _responseWaiters = new();
 
     public event EventHandler<string> ApiErrorOccurred;
     public event EventHandler<ILightroomResponse> MessageReceived;
@@ -48,7 +48,7 @@ public partial class LightroomDesktopMessageManager : ILightroomMessageManager, 
 
         // MessageReceived is raised only for replies that matched a registered request; unmatched
         // replies are logged and dropped.
-        var isMessageWithResponse = _requestHandler.OnResponseReceived(lightroomResponse);
+        var isMessageWithResponse = _responseWaiters.OnResponseReceived(lightroomResponse);
         if (isMessageWithResponse)
         {
             MessageReceived?.Invoke(this, lightroomResponse);
@@ -64,7 +64,7 @@ public partial class LightroomDesktopMessageManager : ILightroomMessageManager, 
     {
         // The waiter is registered before sending so a reply that arrives immediately still finds
         // its task.
-        var taskCompletionSource = _requestHandler.RegisterRequest(request);
+        var taskCompletionSource = _responseWaiters.RegisterRequest(request);
         SendMessage(request);
         
         return taskCompletionSource;
@@ -75,7 +75,7 @@ public partial class LightroomDesktopMessageManager : ILightroomMessageManager, 
 
     public void Dispose()
     {
-        _requestHandler?.Dispose();
+        _responseWaiters?.Dispose();
         // Unsubscribing stops disposed managers from receiving further connection messages.
         if (_connection != null) _connection.MessageReceived -= OnMessageReceived;
         GC.SuppressFinalize(this);
@@ -108,7 +108,7 @@ public partial class LightroomDesktopMessageManager : ILightroomMessageManager, 
         {
             var isMessageWithResponse = _messageIdToTaskMapping.TryRemove(
                 Convert.ToInt32(response.RequestId),
-                out var mapping);
+                out var taskCompletionSource);
 
             if (isMessageWithResponse == false)
             {
@@ -118,7 +118,7 @@ public partial class LightroomDesktopMessageManager : ILightroomMessageManager, 
 
             // TryRemove guarantees each waiter is completed at most once, even if the same reply
             // ID arrives twice.
-            mapping.SetResult(response);
+            taskCompletionSource.SetResult(response);
             return true;
         }
 
