@@ -20,13 +20,12 @@ internal static class JsonElementExtensions
                 System.Text.Json.JsonElement jsonArrayElement = jsonElement[index];
                 // A JSON null element deserializes to null for reference types and still returns
                 // true.
-                T? callbackData = System.Text.Json.JsonSerializer.Deserialize<T>(jsonArrayElement);
-                data = callbackData;
+                data = System.Text.Json.JsonSerializer.Deserialize<T>(jsonArrayElement);
                 return true;
             }
-            catch (Exception invalidCastExecption)
+            catch (Exception exception)
             {
-                PluginLog.LogError(invalidCastExecption, $"{nameof(JsonElementExtensions)}.{nameof(TryDeserializeElement)} - Exception while trying to get element from {jsonElement}");
+                PluginLog.LogError(exception, $"{nameof(JsonElementExtensions)}.{nameof(TryDeserializeElement)} - Exception while trying to get element from {jsonElement}");
             }
         }
 
