@@ -8,29 +8,29 @@ using System.Reflection;
 /// </summary>
 internal class ResourceData
 {
-	public static int GetInt32(int A_0)
+	public static int GetInt32(int index)
 	{
-		return DataTables.Instance.Int32Values[A_0];
+		return DataTables.Instance.Int32Values[index];
 	}
 
-	public static long GetInt64(int A_0)
+	public static long GetInt64(int index)
 	{
-		return DataTables.Instance.Int64Values[A_0];
+		return DataTables.Instance.Int64Values[index];
 	}
 
-	public static float GetSingle(int A_0)
+	public static float GetSingle(int index)
 	{
-		return DataTables.Instance.SingleValues[A_0];
+		return DataTables.Instance.SingleValues[index];
 	}
 
-	public static double GetDouble(int A_0)
+	public static double GetDouble(int index)
 	{
-		return DataTables.Instance.DoubleValues[A_0];
+		return DataTables.Instance.DoubleValues[index];
 	}
 
-	public static Array LoadArray(byte[] A_0)
+	public static Array LoadArray(byte[] bytes)
 	{
-		Stream stream = q.ax(new MemoryStream(A_0));
+		Stream stream = q.ax(new MemoryStream(bytes));
 		try
 		{
 			return DataTables.ReadArray(stream);
@@ -47,10 +47,10 @@ internal class ResourceData
 	public static string BuildString()
 	{
 		char[] array = "35*\u0018(".ToCharArray();
-		int num = array.Length;
-		while (--num >= 0)
+		int index = array.Length;
+		while (--index >= 0)
 		{
-			array[num] = (char)(array[num] ^ 0x59);
+			array[index] = (char)(array[index] ^ 0x59);
 		}
 		return new string(array);
 	}
@@ -89,60 +89,60 @@ internal class ResourceData
 			Load(stream);
 		}
 
-		private void Load(Stream A_0)
+		private void Load(Stream stream)
 		{
-			BinaryReader binaryReader = new BinaryReader(A_0);
+			BinaryReader binaryReader = new BinaryReader(stream);
 
 			// Each table starts with a masked count; a count of zero or less leaves that table
 			// null, so indexing it then throws NullReferenceException.
-			int num = binaryReader.ReadInt32() ^ 685641988;
-			if (num > 0)
+			int count = binaryReader.ReadInt32() ^ 685641988;
+			if (count > 0)
 			{
-				Int32Values = new int[num];
+				Int32Values = new int[count];
 				// Entries are stored last-to-first: the first value read lands at the highest
 				// index.
-				while (--num >= 0)
+				while (--count >= 0)
 				{
-					Int32Values[num] = binaryReader.ReadInt32() ^ 335033484;
+					Int32Values[count] = binaryReader.ReadInt32() ^ 335033484;
 				}
 			}
 
-			num = binaryReader.ReadInt32() ^ 277409380;
-			if (num > 0)
+			count = binaryReader.ReadInt32() ^ 277409380;
+			if (count > 0)
 			{
-				Int64Values = new long[num];
-				while (--num >= 0)
+				Int64Values = new long[count];
+				while (--count >= 0)
 				{
 					// The mask is an int widened to long, so only the low 32 bits of each entry
 					// are unmasked.
-					Int64Values[num] = binaryReader.ReadInt64() ^ 828337421;
+					Int64Values[count] = binaryReader.ReadInt64() ^ 828337421;
 				}
 			}
 
-			num = binaryReader.ReadInt32() ^ 1344474063;
-			if (num > 0)
+			count = binaryReader.ReadInt32() ^ 1344474063;
+			if (count > 0)
 			{
-				SingleValues = new float[num];
-				while (--num >= 0)
+				SingleValues = new float[count];
+				while (--count >= 0)
 				{
-					SingleValues[num] = binaryReader.ReadSingle();
+					SingleValues[count] = binaryReader.ReadSingle();
 				}
 			}
 
-			num = binaryReader.ReadInt32() ^ 954677257;
-			if (num > 0)
+			count = binaryReader.ReadInt32() ^ 954677257;
+			if (count > 0)
 			{
-				DoubleValues = new double[num];
-				while (--num >= 0)
+				DoubleValues = new double[count];
+				while (--count >= 0)
 				{
-					DoubleValues[num] = binaryReader.ReadDouble();
+					DoubleValues[count] = binaryReader.ReadDouble();
 				}
 			}
 		}
 
-		internal static Array ReadArray(Stream A_0)
+		internal static Array ReadArray(Stream stream)
 		{
-			BinaryReader binaryReader = new BinaryReader(A_0);
+			BinaryReader binaryReader = new BinaryReader(stream);
 			int length = binaryReader.ReadInt32() ^ 745574517;
 			string typeName = binaryReader.ReadString();
 			byte typeCode = binaryReader.ReadByte();
@@ -165,51 +165,51 @@ internal class ResourceData
 			return array;
 		}
 
-		private static void ReadElements(byte A_0, Array A_1, int A_2, BinaryReader A_3)
+		private static void ReadElements(byte typeCode, Array array, int length, BinaryReader binaryReader)
 		{
-			for (int index = 0; index < A_2; index++)
+			for (int index = 0; index < length; index++)
 			{
 				object value;
-				switch (A_0)
+				switch (typeCode)
 				{
 				case 3:
-					value = A_3.ReadBoolean();
+					value = binaryReader.ReadBoolean();
 					break;
 				case 4:
-					value = A_3.ReadDouble();
+					value = binaryReader.ReadDouble();
 					break;
 				case 5:
-					value = A_3.ReadInt16();
+					value = binaryReader.ReadInt16();
 					break;
 				case 6:
-					value = A_3.ReadInt32();
+					value = binaryReader.ReadInt32();
 					break;
 				case 7:
-					value = A_3.ReadInt64();
+					value = binaryReader.ReadInt64();
 					break;
 				case 8:
-					value = A_3.ReadSByte();
+					value = binaryReader.ReadSByte();
 					break;
 				case 9:
-					value = A_3.ReadSingle();
+					value = binaryReader.ReadSingle();
 					break;
 				case 10:
-					value = A_3.ReadUInt16();
+					value = binaryReader.ReadUInt16();
 					break;
 				case 11:
-					value = A_3.ReadUInt32();
+					value = binaryReader.ReadUInt32();
 					break;
 				case 12:
-					value = A_3.ReadUInt64();
+					value = binaryReader.ReadUInt64();
 					break;
 				case 13:
-					value = A_3.ReadDecimal();
+					value = binaryReader.ReadDecimal();
 					break;
 				default:
 					// An unknown type code fails here, after the array has been allocated.
 					throw new InvalidOperationException();
 				}
-				A_1.SetValue(value, index);
+				array.SetValue(value, index);
 			}
 		}
 	}
