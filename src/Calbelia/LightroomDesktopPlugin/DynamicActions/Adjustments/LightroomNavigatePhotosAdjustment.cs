@@ -17,7 +17,7 @@ namespace Calbelia.LightroomDesktopPlugin.DynamicActions.Adjustments
         /// Passed to AdjustmentThrottler so that a fast spin does not queue a burst of photo
         /// changes.
         /// </summary>
-        private const Int32 _updateExecutionPerSecond = 400;
+        private const Int32 _maxThrottleDelay = 400;
 
         public LightroomNavigatePhotosAdjustment() : base("Navigate", "", "Photos", false)
         {
@@ -31,7 +31,7 @@ namespace Calbelia.LightroomDesktopPlugin.DynamicActions.Adjustments
         protected override Boolean OnLoad()
         {
             base.OnPluginActivated();
-            this.adjustmentThrottler = new AdjustmentThrottler(_updateExecutionPerSecond);
+            this.adjustmentThrottler = new AdjustmentThrottler(_maxThrottleDelay);
             return true;
         }
 
