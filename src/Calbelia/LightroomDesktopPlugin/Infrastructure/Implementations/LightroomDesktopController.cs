@@ -316,12 +316,12 @@ public class LightroomDesktopController : ILightroomController
                 // Text stays empty unless the event is a landscape or portrait rotation with the
                 // loupe id, and empty text raises no notification.
                 var textToShow = string.Empty;
-                var sliderType = PluginEventHelper.GetHapticEventType(firstEvent);
-                if(sliderType == HapticEventType.RotateAspectRatioToLandscape)
+                var eventType = PluginEventHelper.GetHapticEventType(firstEvent);
+                if(eventType == HapticEventType.RotateAspectRatioToLandscape)
                 {
                     if(firstEvent.Id == MessageCommands.Subject.Loupe)               textToShow = "Switched to horizonal image";
                 }
-                else if(sliderType == HapticEventType.RotateAspectRatioToPortrait)
+                else if(eventType == HapticEventType.RotateAspectRatioToPortrait)
                 {
                     if(firstEvent.Id == MessageCommands.Subject.Loupe)               textToShow = "Switched to vertical image";
                 }
