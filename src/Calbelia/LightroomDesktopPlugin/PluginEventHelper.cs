@@ -46,7 +46,7 @@ public static class PluginEventHelper
     #endregion
     #endregion
 
-    #region Casting LightroomEvents To CalbeliaHapticEvents(2)
+    #region Casting LightroomEvents To CalbeliaHapticEvents
     public static HapticEventCategory GetHapticEventCategory(ILightroomEvent lightroomEvent) => ConvertEnum<HapticEventCategory>(lightroomEvent.Category);
     public static HapticEventType GetHapticEventType(ILightroomEvent lightroomEvent) => ConvertEnum<HapticEventType>(lightroomEvent.EventType);
     public static HapticEventSide GetHapticEventSide(ILightroomEvent lightroomEvent) => ConvertEnum<HapticEventSide>(lightroomEvent.Side);

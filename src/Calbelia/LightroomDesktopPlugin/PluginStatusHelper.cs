@@ -27,7 +27,7 @@ public static class PluginStatusHelper
     }
     #endregion
 
-    #region Private Static Void Method - OnPluginStatusChanged(0)
+    #region Private Static Void Method - OnPluginStatusChanged() With Link And Help Label
     private static void OnPluginStatusChanged(PluginStatus pluginStatus, string? statusMessage, string? statusMessageLink, string? showHelpLabel)
     {
         // _plugin is dereferenced directly, so calling this before Init or after Reset throws a
@@ -41,7 +41,7 @@ public static class PluginStatusHelper
     }
     #endregion
 
-    #region Private Static Void Method - OnPluginStatusChanged(2)
+    #region Private Static Void Method - OnPluginStatusChanged()
     private static void OnPluginStatusChanged(PluginStatus pluginStatus, string? statusMessage)
     {
         _plugin.OnPluginStatusChanged(
